@@ -575,6 +575,7 @@ namespace MSR3100_Demo_CSharp
             // 
             // dgInv
             // 
+            this.dgInv.AllowUserToAddRows = false;
             this.dgInv.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgInv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgInv.Location = new System.Drawing.Point(7, 35);
@@ -877,6 +878,7 @@ namespace MSR3100_Demo_CSharp
             // 
             // dgBlk
             // 
+            this.dgBlk.AllowUserToAddRows = false;
             this.dgBlk.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgBlk.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgBlk.Location = new System.Drawing.Point(11, 182);
