@@ -227,9 +227,9 @@ namespace MSR3100_Demo_CSharp
             else
             {
                 str = "";
-                // Only one 16-character ISO15693 UID is kept. guid is reused by the block read and
-                // write on this tab.
-                guid = new byte[16];
+                // S693Get_UID writes 16 characters for every ISO15693 tag, so guid holds up to five;
+                // only the first is kept. guid is reused by the block read and write on this tab.
+                guid = new byte[80];
                 int count;
 
                 count = MSR3100_Reader.S693Get_UID(HandleID, 0, 0, guid);
@@ -962,7 +962,7 @@ namespace MSR3100_Demo_CSharp
                     data[i] = byte.Parse(dsBlkData.Tables[0].Rows[(int)n][i + 1].ToString(), System.Globalization.NumberStyles.HexNumber);
                 }
 
-                if (n == (EndIndex - 1))
+                if (Convert.ToInt32(dsBlkData.Tables[0].Rows[(int)n][0]) == 0xff)
                 {
                     status = MSR3100_Reader.S43BWriteBlock(HandleID, UID_Sel, 0xff, data);
                 }
@@ -1090,10 +1090,10 @@ namespace MSR3100_Demo_CSharp
                 this.lblXfileMsg.Text = "";
                 string x = this.txtSendFilePath.Text;
                 // Encoding.ASCII turns any non-ASCII character in the path into '?'.
-                byte[] fpath = System.Text.Encoding.ASCII.GetBytes(x);
+                byte[] fpath = System.Text.Encoding.ASCII.GetBytes(x + "\0");
                 MSR3100_Reader.m3xTxCB TxCB = new MSR3100_Reader.m3xTxCB(TxStatus);
                 int status = 0;
-                MSR3100_Reader.M3X_Snd_File(HandleID, fpath, TxCB);
+                status = MSR3100_Reader.M3X_Snd_File(HandleID, fpath, TxCB);
 
                 if (status == 0)
                     this.lblXfileMsg.Text = "Send Success";
@@ -1126,7 +1126,7 @@ namespace MSR3100_Demo_CSharp
             {
                 this.lblXfileMsg.Text = "";
                 string xdpath = this.txtRecv.Text;
-                byte[] dpath = System.Text.Encoding.ASCII.GetBytes(xdpath);
+                byte[] dpath = System.Text.Encoding.ASCII.GetBytes(xdpath + "\0");
                 MSR3100_Reader.m3xRxCB RxCB = new MSR3100_Reader.m3xRxCB(RxStatus);
                 // A status of 0 means success; any other value is shown as an error code.
                 int status = MSR3100_Reader.M3X_Rcv_File(HandleID, dpath, RxCB);

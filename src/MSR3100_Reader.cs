@@ -156,10 +156,10 @@ namespace MSR3100_Demo_CSharp
 		public static extern Int32 M3X_Rcv_File(Int32 handle, Byte[] file_path, m3xRxCB pCB);
 
 		/// <summary>
-		/// Called from native code during a receive. No length is given for file_name, so the
-		/// marshaller cannot know its size, and it should be read with care.
+		/// Called from native code during a receive. file_name is the file's name in a zero-padded
+		/// buffer of 260 bytes.
 		/// </summary>
-		public delegate void m3xRxCB(UInt32 byte_count, UInt32 file_size, Byte[] file_name);
+		public delegate void m3xRxCB(UInt32 byte_count, UInt32 file_size, [MarshalAs(UnmanagedType.LPArray, SizeConst = 260)] Byte[] file_name);
 
 		/// <summary>
 		/// Reports send progress: byte_count out of file_size bytes.

@@ -132,6 +132,24 @@ namespace MSR3100_Demo_CSharp.Tests
         }
 
         [Fact]
+        public void WriteStoresTheEditedIso14443BGridAndItsSysBlock()
+        {
+            using (Window w = new Window())
+            {
+                w.Connect();
+                w.Tab("Blk Data View");
+                w.Click("btnGetUID");
+                ReadAll(w, 3);
+                DataGridView grid = w.Get<DataGridView>("dgBlk");
+                grid.Rows[1].Cells[1].Value = "B1";
+                grid.Rows[2].Cells[4].Value = "FF";
+                w.Click("btnBlkWri");
+                Assert.Empty(w.Boxes);
+                Assert.Contains("ISO14443B 5001020304050607 11111111 B1222222 sys=AABBCCFF", File.ReadAllText(w.FieldPath));
+            }
+        }
+
+        [Fact]
         public void KeepAliveSendsReadGVarAfterTenIdleSecondsUntilATabChange()
         {
             using (Window w = new Window())

@@ -41,6 +41,25 @@ namespace MSR3100_Demo_CSharp.Tests
         }
 
         [Fact]
+        public void GetUidReadAndWriteWithTwoTagsInTheField()
+        {
+            using (Window w = new Window(Window.Field + "ISO15693 E0040100ABCDEF01 4 01020304\n"))
+            {
+                w.Connect();
+                w.Tab("R/W Block");
+                w.Click("btnInventory");
+                Assert.Equal("E004010012345678", w.Text("txtTag"));
+                w.Get<System.Windows.Forms.TextBox>("txtWriData").Text = "CAFEBABE";
+                w.Click("btnWriBlk");
+                Assert.Equal("Write Block Success", w.Text("lbMsg"));
+                w.Click("btnReadBlk");
+                Assert.Equal("CAFEBABE", w.Text("txtReadData"));
+                Assert.Contains("E004010012345678 4 CAFEBABE ", File.ReadAllText(w.FieldPath));
+                Assert.Contains("E0040100ABCDEF01 4 01020304", File.ReadAllText(w.FieldPath));
+            }
+        }
+
+        [Fact]
         public void ReadAndWriteRefuseWithoutUidShortDataOrAMissingBlock()
         {
             using (Window w = new Window())
