@@ -8,6 +8,13 @@ namespace MSR3100_Demo_CSharp.Tests
 {
     public class BlkDataViewTests
     {
+        private static void GetUid(Window w)
+        {
+            w.Connect();
+            w.Tab("Blk Data View");
+            w.Click("btnGetUID");
+        }
+
         private static void ReadAll(Window w, int entry)
         {
             w.Get<ComboBox>("cboUID").SelectedIndex = entry;
@@ -29,9 +36,7 @@ namespace MSR3100_Demo_CSharp.Tests
                 w.Click("btnGetUID");
                 Assert.Equal(new[] { "Please connect reader first" }, w.Boxes);
 
-                w.Connect();
-                w.Tab("Blk Data View");
-                w.Click("btnGetUID");
+                GetUid(w);
                 ComboBox uids = w.Get<ComboBox>("cboUID");
                 Assert.Equal("Found 6 Tags", uids.Text);
                 Assert.Equal(new[] { "ISO15693 : E004010012345678", "ISO14443A: 04A1B2C3", "ISO14443A: 04112233445566",
@@ -45,9 +50,7 @@ namespace MSR3100_Demo_CSharp.Tests
         {
             using (Window w = new Window())
             {
-                w.Connect();
-                w.Tab("Blk Data View");
-                w.Click("btnGetUID");
+                GetUid(w);
                 ReadAll(w, 0);
                 Assert.Equal(new[] { "0 0 11 22 33 0", "1 44 55 66 77 0", "2 88 99 AA BB 0" }, Rows(w));
                 Assert.Equal("4", w.Text("txtBlkByte"));
@@ -66,9 +69,7 @@ namespace MSR3100_Demo_CSharp.Tests
         {
             using (Window w = new Window("reader USB 0\nISO15693 E0040100ABCDEF01 8 0011223344556677 8899AABBCCDDEEFF nosysinfo\n"))
             {
-                w.Connect();
-                w.Tab("Blk Data View");
-                w.Click("btnGetUID");
+                GetUid(w);
                 ReadAll(w, 0);
                 Assert.Equal(new[] { "No Tag Found or Not Support Get System Info. Please Input Block Information" }, w.Boxes);
 
@@ -90,9 +91,7 @@ namespace MSR3100_Demo_CSharp.Tests
         {
             using (Window w = new Window("reader USB 0\nISO15693 E004010012345678 4 00112233 44556677 8899AABB pwd=" + pwd + "\n"))
             {
-                w.Connect();
-                w.Tab("Blk Data View");
-                w.Click("btnGetUID");
+                GetUid(w);
                 ReadAll(w, 0);
                 w.Get<DataGridView>("dgBlk").Rows[1].Cells[1].Value = "AB";
                 w.Get<RadioButton>(option).Checked = true;
@@ -109,9 +108,7 @@ namespace MSR3100_Demo_CSharp.Tests
         {
             using (Window w = new Window())
             {
-                w.Connect();
-                w.Tab("Blk Data View");
-                w.Click("btnGetUID");
+                GetUid(w);
                 ReadAll(w, 0);
                 DataGridView grid = w.Get<DataGridView>("dgBlk");
                 grid.Rows[0].Cells[1].Value = "A0";
@@ -136,9 +133,7 @@ namespace MSR3100_Demo_CSharp.Tests
         {
             using (Window w = new Window())
             {
-                w.Connect();
-                w.Tab("Blk Data View");
-                w.Click("btnGetUID");
+                GetUid(w);
                 ReadAll(w, 3);
                 DataGridView grid = w.Get<DataGridView>("dgBlk");
                 grid.Rows[1].Cells[1].Value = "B1";
@@ -158,9 +153,7 @@ namespace MSR3100_Demo_CSharp.Tests
                 Environment.SetEnvironmentVariable("READER_LOG", log);
                 try
                 {
-                    w.Connect();
-                    w.Tab("Blk Data View");
-                    w.Click("btnGetUID");
+                    GetUid(w);
                     ReadAll(w, 3);
                     Assert.False(w.Until(() => File.Exists(log), 9000));
                     Assert.True(w.Until(() => File.Exists(log), 2500));
