@@ -834,19 +834,20 @@ namespace MSR3100_Demo_CSharp
                 byte[] UID_Sel;
                 int i;
 
-                strUID = cboUID.Text.Substring(11, 16);
                 UID_Sel = null;//only read tag selected
 
                 if (cboUID.Text.Substring(0, 8) == "ISO15693")
                 {
                     // ISO15693 UIDs are passed as their 16 ASCII characters. ISO14443B UIDs are
                     // converted below from 16 hex digits into 8 raw bytes.
+                    strUID = cboUID.Text.Substring(11, 16);
                     UID_Sel = System.Text.Encoding.ASCII.GetBytes(strUID);
                     Show693BlkData(UID_Sel);
                     btnWriBlk.Enabled = true;
                 }
                 else if (cboUID.Text.Substring(0, 9) == "ISO14443B")
                 {
+                    strUID = cboUID.Text.Substring(11, 16);
                     UID_Sel = new byte[8];
 
                     for (i = 0; i < 8; i++)

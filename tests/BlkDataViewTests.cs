@@ -59,6 +59,11 @@ namespace MSR3100_Demo_CSharp.Tests
                 ReadAll(w, 3);
                 Assert.Equal(new[] { "0 11 11 11 11", "1 22 22 22 22", "255 AA BB CC DD" }, Rows(w));
 
+                ReadAll(w, 1);
+                Assert.Empty(w.Boxes);
+                Assert.Equal(new[] { "0 11 11 11 11", "1 22 22 22 22", "255 AA BB CC DD" }, Rows(w));
+                Assert.True(w.Get<Button>("btnBlkRead").Enabled);
+
                 ReadAll(w, 4);
                 Assert.Equal(new[] { "Please select UID first" }, w.Boxes);
             }
