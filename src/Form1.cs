@@ -69,6 +69,7 @@ namespace MSR3100_Demo_CSharp
         private void btnDisCon_Click(object sender, EventArgs e)
         {
             int status = MSR3100_Reader.Disconnect(HandleID);
+            HandleID = -1;
             lblConMsg.Text = "Disconnect";
             btnDisCon.Enabled = false;
             btnConn.Enabled = true;
@@ -294,6 +295,7 @@ namespace MSR3100_Demo_CSharp
             }
 
             barr = str2byte(txtWriData.Text.Trim());
+            if (barr == null) return;
             blkid = int.Parse(txtBlkID.Text);
             // The last argument 0 is the same value the Normal mode passes in Write693BlkData.
             status = MSR3100_Reader.S693WriteOneBlock(HandleID, guid, 4, blkid, barr, 0);
@@ -630,7 +632,7 @@ namespace MSR3100_Demo_CSharp
                     cboUID.Text = "Found " + count + " Tags";
                     btnBlkRead.Enabled = true;
                     
-                    for (i = 0; i < count; i++)
+                    for (i = 0; i < dsUID.Tables[0].Rows.Count; i++)
                     {
                         // Each entry is the protocol padded to 9 characters, then ": ", then the
                         // UID, so the UID always starts at index 11. For example, "ISO15693" gets
@@ -827,6 +829,7 @@ namespace MSR3100_Demo_CSharp
             if (!cboUID.Text.StartsWith("ISO"))
             {
                 MessageBox.Show("Please select UID first");
+                btnBlkRead.Enabled = true;
             }
             else
             {
@@ -971,7 +974,11 @@ namespace MSR3100_Demo_CSharp
                 {
                     while (true)
                     {
-                        if (count == 2) break;
+                        if (count == 2)
+                        {
+                            MessageBox.Show("Write " + n + " Block Fail");
+                            return;
+                        }
 
                         acmp = 0;
                         status = MSR3100_Reader.S43BWriteBlock(HandleID, UID_Sel, n, data);
@@ -985,8 +992,8 @@ namespace MSR3100_Demo_CSharp
                         }
                         else
                         {
-                            // Each written block is read back and compared, and a mismatch writes
-                            // it again until count reaches 2.
+                            // Each written block is read back and compared. A mismatch writes it
+                            // again; a second mismatch is shown as a failure.
                             MSR3100_Reader.S43BReadBlock(HandleID, UID_Sel, n, rdata);
 
                             for (i = 0; i < datalen; i++)
@@ -994,12 +1001,12 @@ namespace MSR3100_Demo_CSharp
                                 if (data[i] != rdata[i])
                                 {
                                     acmp = 1;
-                                    count++;
                                 }
                             }
                         }
 
                         if (acmp == 0) break;
+                        count++;
                     }
                 }
             }
@@ -1013,16 +1020,16 @@ namespace MSR3100_Demo_CSharp
             byte[] UID_Sel;
             int i;
 
-            strUID = cboUID.Text.Substring(11, 16);
-            UID_Sel = System.Text.Encoding.ASCII.GetBytes(strUID);
-
-            if (cboUID.Text.Substring(0, 8) == "ISO15693")
+            if (cboUID.Text.StartsWith("ISO15693"))
             {
+                strUID = cboUID.Text.Substring(11, 16);
+                UID_Sel = System.Text.Encoding.ASCII.GetBytes(strUID);
                 Write693BlkData(UID_Sel);
             }
-            else if (cboUID.Text.Substring(0, 9) == "ISO14443B")
+            else if (cboUID.Text.StartsWith("ISO14443B"))
             {
-                // Replaces the ASCII bytes with the 8 raw bytes parsed from the hex UID.
+                // The 8 raw bytes parsed from the hex UID.
+                strUID = cboUID.Text.Substring(11, 16);
                 UID_Sel = new byte[8];
 
                 for (i = 0; i < 8; i++)

@@ -42,6 +42,10 @@ namespace MSR3100_Demo_CSharp.Tests
                 Assert.Equal(new[] { "ISO15693 : E004010012345678", "ISO14443A: 04A1B2C3", "ISO14443A: 04112233445566",
                                      "ISO14443B: 5001020304050607", "Atmel    : 01-A1B2C3D4", "Felica   : 0123456789ABCDEF" },
                              uids.Items.Cast<string>());
+
+                File.AppendAllText(w.FieldPath, "ISO15693 E004010012345678 4 00112233\n");
+                w.Click("btnGetUID");
+                Assert.Equal(6, uids.Items.Count);
             }
         }
 
@@ -138,6 +142,10 @@ namespace MSR3100_Demo_CSharp.Tests
         {
             using (Window w = new Window())
             {
+                w.Tab("Blk Data View");
+                w.Click("btnBlkWri");
+                Assert.True(w.Get<Button>("btnBlkWri").Enabled);
+
                 GetUid(w);
                 ReadAll(w, 3);
                 DataGridView grid = w.Get<DataGridView>("dgBlk");

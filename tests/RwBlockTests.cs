@@ -48,7 +48,7 @@ namespace MSR3100_Demo_CSharp.Tests
         }
 
         [Fact]
-        public void ReadAndWriteRefuseWithoutUidShortDataOrAMissingBlock()
+        public void ReadAndWriteRefuseWithoutUidShortOrNonHexDataOrAMissingBlock()
         {
             using (Window w = new Window())
             {
@@ -60,6 +60,10 @@ namespace MSR3100_Demo_CSharp.Tests
                 w.Click("btnInventory");
                 w.Get<TextBox>("txtWriData").Text = "A1B2C3";
                 w.Click("btnWriBlk");
+                Assert.Equal("Warning! Please Insert Write Data", w.Text("lbMsg"));
+                w.Get<TextBox>("txtWriData").Text = "A1B2C3G4";
+                w.Click("btnWriBlk");
+                Assert.Single(w.Boxes);
                 Assert.Equal("Warning! Please Insert Write Data", w.Text("lbMsg"));
 
                 w.Get<TextBox>("txtBlkID").Text = "3";
