@@ -79,13 +79,13 @@ namespace MSR3100_Demo_CSharp
         {
             btnRead.Enabled = false;
             string str = "";
-            uint b, total;
-            b = 0;
+            uint tagno, total;
+            tagno = 0;
             total = 0;
             int i, j, count, status;
             byte[] uid = new byte[80];
-            byte[] typename = new byte[8];
-            byte[] idm = new byte[8];
+            byte[] uidlen = new byte[8];
+            byte[] cid = new byte[8];
 
             txtTagList.Text += "/-----------Search-----------/\r\n";
             if (chk693.Checked == true)
@@ -107,24 +107,24 @@ namespace MSR3100_Demo_CSharp
 
             if (chk43A.Checked == true)
             {
-                status = MSR3100_Reader.S43AGetUID(HandleID, ref b, typename, uid);
+                status = MSR3100_Reader.S43AGetUID(HandleID, ref tagno, uidlen, uid);
                 if (status == 0)
                 {
-                    total = total + b;
+                    total = total + tagno;
 
-                    for (i = 0; i < b; i++)
+                    for (i = 0; i < tagno; i++)
                     {
                         str = "";
-                        if (typename[i] > 0)
+                        if (uidlen[i] > 0)
                         {
-                            for (j = 0; j < typename[i]; j++)
+                            for (j = 0; j < uidlen[i]; j++)
                             {
-                                // Each ISO14443A card owns a 10-byte slot in uid, and typename[i]
+                                // Each ISO14443A card owns a 10-byte slot in uid, and uidlen[i]
                                 // holds its UID length. The bytes are printed last to first. For
                                 // example, card 1 with length 4 prints uid[13], uid[12], uid[11],
                                 // uid[10]. ToString("X").PadLeft(2, '0') gives two hex digits per
                                 // byte, so 0x0A becomes "0A".
-                                str += uid[i * 10 + (typename[i] - 1) - j].ToString("X").PadLeft(2, '0');
+                                str += uid[i * 10 + (uidlen[i] - 1) - j].ToString("X").PadLeft(2, '0');
                             }
                             txtTagList.Text += "UID: " + str + ", Type=14443A\r\n";
                         }
@@ -134,13 +134,13 @@ namespace MSR3100_Demo_CSharp
             }
             if (chk43B.Checked == true)
             {
-                // b is passed by ref and overwritten by each call, so total is updated right after
-                // each successful call.
-                status = MSR3100_Reader.S43BGetUID(HandleID, ref b, uid);
+                // tagno is passed by ref and overwritten by each call, so total is updated right
+                // after each successful call.
+                status = MSR3100_Reader.S43BGetUID(HandleID, ref tagno, uid);
                 if (status == 0)
                 {
-                    total = total + b;
-                    for (i = 0; i < b; i++)
+                    total = total + tagno;
+                    for (i = 0; i < tagno; i++)
                     {
                         str = "";
 
@@ -157,16 +157,16 @@ namespace MSR3100_Demo_CSharp
 
                 uint UID_Type;
                 UID_Type = 0x00;
-                // With UID_Type 0 the idm prefix below never runs here. Get_UID passes 1 instead,
-                // so its UIDs read as the idm byte in hex, a dash, then 8 hex digits.
-                status = MSR3100_Reader.S43BGetUID_Std(HandleID, ref b, uid, idm, UID_Type);
+                // With UID_Type 0 the cid prefix below never runs here. Get_UID passes 1 instead,
+                // so its UIDs read as the cid byte in hex, a dash, then 8 hex digits.
+                status = MSR3100_Reader.S43BGetUID_Std(HandleID, ref tagno, uid, cid, UID_Type);
                 if (status == 0)
                 {
-                    total = total + b;
-                    for (i = 0; i < b; i++)
+                    total = total + tagno;
+                    for (i = 0; i < tagno; i++)
                     {
                         str = "";
-                        if (UID_Type == 1) str = idm[i].ToString("X").PadLeft(2, '0') + "-";
+                        if (UID_Type == 1) str = cid[i].ToString("X").PadLeft(2, '0') + "-";
 
                         for (j = 0; j < 4; j++)
                         {
@@ -190,7 +190,7 @@ namespace MSR3100_Demo_CSharp
                     for (j = 0; j < 8; j++)
                     {
                         // FeliCa UIDs are 8 bytes per card, and the count comes back as the return
-                        // value rather than through b.
+                        // value rather than through tagno.
                         str += uid[i * 8 + j].ToString("X").PadLeft(2, '0');
                     }
 
@@ -314,20 +314,20 @@ namespace MSR3100_Demo_CSharp
         /// Turns each pair of hex characters into one byte, so "0A1B" gives {0x0A, 0x1B}. An odd
         /// length or a non-hex pair shows the exception message and returns null.
         /// </summary>
-        private byte[] str2byte(string strEPC)
+        private byte[] str2byte(string strHex)
         {
             try
             {
-                string strAA = strEPC.Trim();
-                int len = strAA.Length;
+                string str = strHex.Trim();
+                int len = str.Length;
                 byte[] barr = new byte[len / 2];
                 string substr = null;
                 int barrindex = 0;
 
                 for (int i = 0; i < len; i = i + 2)
                 {
-                    substr = strAA.Substring(i, 2);
-                    barr[barrindex] = byte.Parse(strAA.Substring(i, 2), System.Globalization.NumberStyles.HexNumber);
+                    substr = str.Substring(i, 2);
+                    barr[barrindex] = byte.Parse(str.Substring(i, 2), System.Globalization.NumberStyles.HexNumber);
                     barrindex++;
                 }
 
@@ -355,13 +355,13 @@ namespace MSR3100_Demo_CSharp
             {
                 bool key = true;
 
-                DataRow[] iddeldata = dsUID.Tables[0].Select("UID = '" + uid + "'");
+                DataRow[] iddata = dsUID.Tables[0].Select("UID = '" + uid + "'");
 
-                if (iddeldata.Length > 0)
+                if (iddata.Length > 0)
                 {
-                    long cou = long.Parse(iddeldata[0]["count"].ToString());
+                    long cou = long.Parse(iddata[0]["count"].ToString());
                     cou++;
-                    iddeldata[0]["count"] = cou.ToString();
+                    iddata[0]["count"] = cou.ToString();
                     key = false;
 
                     dsUID.Tables[0].AcceptChanges();
@@ -396,13 +396,13 @@ namespace MSR3100_Demo_CSharp
         private int Get_UID()
         {
             string str;
-            uint b, total;
-            b = 0;
+            uint tagno, total;
+            tagno = 0;
             total = 0;
             int i, j, count, status;
             byte[] uid = new byte[80];
-            byte[] typename = new byte[8];
-            byte[] idm = new byte[8];
+            byte[] uidlen = new byte[8];
+            byte[] cid = new byte[8];
             DataRow row;
 
             if (chk693.Checked == true)
@@ -430,21 +430,21 @@ namespace MSR3100_Demo_CSharp
 
             if (chk43A.Checked == true)
             {
-                status = MSR3100_Reader.S43AGetUID(HandleID, ref b, typename, uid);
+                status = MSR3100_Reader.S43AGetUID(HandleID, ref tagno, uidlen, uid);
                 if (status == 0)
                 {
-                    total = total + b;
+                    total = total + tagno;
 
-                    for (i = 0; i < b; i++)
+                    for (i = 0; i < tagno; i++)
                     {
                         str = "";
-                        if (typename[i] > 0)
+                        if (uidlen[i] > 0)
                         {
-                            for (j = 0; j < typename[i]; j++)
+                            for (j = 0; j < uidlen[i]; j++)
                             {
                                 // This uses the same 10-byte slot layout as btnRead_Click, printed
                                 // in reverse.
-                                str += uid[i * 10 + (typename[i] - 1) - j].ToString("X").PadLeft(2, '0');
+                                str += uid[i * 10 + (uidlen[i] - 1) - j].ToString("X").PadLeft(2, '0');
                             }
 
                             if (filter(str))
@@ -464,11 +464,11 @@ namespace MSR3100_Demo_CSharp
             }
             if (chk43B.Checked == true)
             {
-                status = MSR3100_Reader.S43BGetUID(HandleID, ref b, uid);
+                status = MSR3100_Reader.S43BGetUID(HandleID, ref tagno, uid);
                 if (status == 0)
                 {
-                    total = total + b;
-                    for (i = 0; i < b; i++)
+                    total = total + tagno;
+                    for (i = 0; i < tagno; i++)
                     {
                         str = "";
 
@@ -492,14 +492,14 @@ namespace MSR3100_Demo_CSharp
 
                 uint UID_Type;
                 UID_Type = 0x01;
-                status = MSR3100_Reader.S43BGetUID_Std(HandleID, ref b, uid, idm, UID_Type);
+                status = MSR3100_Reader.S43BGetUID_Std(HandleID, ref tagno, uid, cid, UID_Type);
                 if (status == 0)
                 {
-                    total = total + b;
-                    for (i = 0; i < b; i++)
+                    total = total + tagno;
+                    for (i = 0; i < tagno; i++)
                     {
                         str = "";
-                        if (UID_Type == 1) str = idm[i].ToString("X").PadLeft(2, '0') + "-";
+                        if (UID_Type == 1) str = cid[i].ToString("X").PadLeft(2, '0') + "-";
 
                         for (j = 0; j < 4; j++)
                         {
@@ -693,13 +693,13 @@ namespace MSR3100_Demo_CSharp
             int status, i, j;
             int blklen = 0;
             int blknum = 0;
-            byte DSFD = 0;
-            byte reg_index = 0;
-            byte Type = 0;
+            byte afi = 0;
+            byte dsfid = 0;
+            byte flag = 0;
             byte[] data = null;
             uint lock_sta = 0;
 
-            status = MSR3100_Reader.S693GetSysInf(HandleID, UID_Sel, ref blklen, ref blknum, ref DSFD, ref reg_index, ref Type);
+            status = MSR3100_Reader.S693GetSysInf(HandleID, UID_Sel, ref blklen, ref blknum, ref afi, ref dsfid, ref flag);
 
             // A positive status means the system info could not be read. The block size and count
             // must then come from the text boxes, or the method stops.
@@ -870,7 +870,7 @@ namespace MSR3100_Demo_CSharp
         private void Write693BlkData(byte[] UID_Sel)
         {
             int status = 0;
-            int i, j, outopt;
+            int i, j, pwdlen;
             int StartIndex, EndIndex, datalen;
             // Subtracts the Blk and Status columns, so 6 columns give 4 data bytes.
             datalen = dsBlkData.Tables[0].Columns.Count - 2;
@@ -912,18 +912,18 @@ namespace MSR3100_Demo_CSharp
                     // rdo32 gives a 4-byte password and anything else gives 8. txtPWD therefore
                     // needs at least 8 or 16 hex characters; shorter text makes Substring throw.
                     if (rdo32.Checked)
-                        outopt = 4;
+                        pwdlen = 4;
                     else
-                        outopt = 8;
+                        pwdlen = 8;
 
-                    pwd = new byte[outopt];
+                    pwd = new byte[pwdlen];
 
-                    for (j = 0; j < outopt; j++)
+                    for (j = 0; j < pwdlen; j++)
                     {
                         pwd[j] = byte.Parse(txtPWD.Text.Substring(j * 2, 2), System.Globalization.NumberStyles.HexNumber);
                     }
 
-                    status = MSR3100_Reader.S693SecWriteBlock(HandleID, UID_Sel, datalen, i, pwd, outopt, data);
+                    status = MSR3100_Reader.S693SecWriteBlock(HandleID, UID_Sel, datalen, i, pwd, pwdlen, data);
                 }
 
                 // For ISO15693 a positive status means failure. Writing stops at the first failed
