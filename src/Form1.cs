@@ -68,7 +68,7 @@ namespace MSR3100_Demo_CSharp
 
         private void btnDisCon_Click(object sender, EventArgs e)
         {
-            int status = MSR3100_Reader.Disconnect(HandleID);
+            MSR3100_Reader.Disconnect(HandleID);
             HandleID = -1;
             lblConMsg.Text = "Disconnect";
             btnDisCon.Enabled = false;
@@ -263,7 +263,6 @@ namespace MSR3100_Demo_CSharp
             txtReadData.Text = "";
             barr = new byte[4];
             blkid = int.Parse(txtBlkID.Text);
-            status = -1;
             len = 0;
             // The block size is fixed at 4 bytes on this tab.
             status = MSR3100_Reader.S693GetOneBlock(HandleID, guid, 4, blkid, barr, ref len);
@@ -321,12 +320,10 @@ namespace MSR3100_Demo_CSharp
                 string str = strHex.Trim();
                 int len = str.Length;
                 byte[] barr = new byte[len / 2];
-                string substr = null;
                 int barrindex = 0;
 
                 for (int i = 0; i < len; i = i + 2)
                 {
-                    substr = str.Substring(i, 2);
                     barr[barrindex] = byte.Parse(str.Substring(i, 2), System.Globalization.NumberStyles.HexNumber);
                     barrindex++;
                 }
@@ -1061,7 +1058,7 @@ namespace MSR3100_Demo_CSharp
 
             if (a > 10000)
             {
-                int status = MSR3100_Reader.ReadGVar(HandleID, 0, id);
+                MSR3100_Reader.ReadGVar(HandleID, 0, id);
                 QueryPerformanceCounter(ref ctr1);
             }
         }
@@ -1096,12 +1093,10 @@ namespace MSR3100_Demo_CSharp
             try
             {
                 this.lblXfileMsg.Text = "";
-                string x = this.txtSendFilePath.Text;
                 // Encoding.ASCII turns any non-ASCII character in the path into '?'.
-                byte[] fpath = System.Text.Encoding.ASCII.GetBytes(x + "\0");
+                byte[] fpath = System.Text.Encoding.ASCII.GetBytes(this.txtSendFilePath.Text + "\0");
                 MSR3100_Reader.m3xTxCB TxCB = new MSR3100_Reader.m3xTxCB(TxStatus);
-                int status = 0;
-                status = MSR3100_Reader.M3X_Snd_File(HandleID, fpath, TxCB);
+                int status = MSR3100_Reader.M3X_Snd_File(HandleID, fpath, TxCB);
 
                 if (status == 0)
                     this.lblXfileMsg.Text = "Send Success";
@@ -1133,8 +1128,7 @@ namespace MSR3100_Demo_CSharp
             try
             {
                 this.lblXfileMsg.Text = "";
-                string xdpath = this.txtRecv.Text;
-                byte[] dpath = System.Text.Encoding.ASCII.GetBytes(xdpath + "\0");
+                byte[] dpath = System.Text.Encoding.ASCII.GetBytes(this.txtRecv.Text + "\0");
                 MSR3100_Reader.m3xRxCB RxCB = new MSR3100_Reader.m3xRxCB(RxStatus);
                 // A status of 0 means success; any other value is shown as an error code.
                 int status = MSR3100_Reader.M3X_Rcv_File(HandleID, dpath, RxCB);
